@@ -1,0 +1,52 @@
+// A plain stand-in for the Unity engine: PlayerPrefs kept as key=value lines in PlayerPrefs.txt in
+// the folder the game runs in, read at first use and written by Save.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public static class PlayerPrefs
+	{
+		const string FileName = "PlayerPrefs.txt";
+		static Dictionary<string, int> values;
+
+		static Dictionary<string, int> Values
+		{
+			get
+			{
+				if (values == null)
+					values = File.Exists(FileName)
+						? File.ReadAllLines(FileName).Where(line => line.Contains('=')).Select(line => line.Split('=')).ToDictionary(kv => kv[0], kv => int.Parse(kv[1]))
+						: new Dictionary<string, int>();
+				return values;
+			}
+		}
+
+		public static bool HasKey(string key)
+		{
+			return Values.ContainsKey(key);
+		}
+
+		public static int GetInt(string key)
+		{
+			return Values.TryGetValue(key, out var value) ? value : 0;
+		}
+
+		public static void SetInt(string key, int value)
+		{
+			Values[key] = value;
+		}
+
+		public static void Save()
+		{
+			File.WriteAllLines(FileName, Values.Select(kv => kv.Key + "=" + kv.Value));
+		}
+
+		public static void DeleteAll()
+		{
+			Values.Clear();
+			File.Delete(FileName);
+		}
+	}
+}
