@@ -20,10 +20,10 @@ public static class Scenes
 		return go;
 	}
 
-	static GameObject Box(string name, float x, float y, float z, float size, GameObject parent = null)
+	static GameObject Box(string name, float x, float y, float z, Vector3 size, GameObject parent = null)
 	{
 		var go = Make(name, x, y, z, parent);
-		go.AddComponent<Collider>().size = new Vector3(size, size, size);
+		go.AddComponent<Collider>().size = size;
 		return go;
 	}
 
@@ -58,8 +58,7 @@ public static class Scenes
 		};
 		foreach (var (field, name, px, py, pz, width, height) in parts)
 		{
-			var part = Make(name, x + px, py, z + pz, cat);
-			part.AddComponent<Collider>().size = new Vector3(width, height, 0.2f);
+			var part = Box(name, x + px, py, z + pz, new Vector3(width, height, 0.2f), cat);
 			typeof(T).GetField(field).SetValue(touch, part.transform);
 		}
 		return cat;
@@ -148,13 +147,12 @@ public static class Scenes
 		var body = GameObject.Find("TouchBody");
 		var head = GameObject.Find("TouchHead");
 
-		var sponge = Box("Sponge", -2.5f, -1.5f, 2, 0.5f);
-		sponge.GetComponent<Collider>().size = new Vector3(0.5f, 0.5f, 2);
+		var sponge = Box("Sponge", -2.5f, -1.5f, 2, new Vector3(0.5f, 0.5f, 2));
 		sponge.AddComponent<bubblesCreate>();
 		cat.GetComponent<TapControl_Bath>().dragObj1 = sponge.transform;
-		Box("SpotLeft", 0, -0.5f, 2.9f, 0.2f, body).tag = "bubble_CreatePos";
-		Box("SpotRight", 1, -0.5f, 2.9f, 0.2f, body).tag = "bubble_CreatePos";
-		Box("SpotHead", 0.9f, 0.9f, 2.9f, 0.2f, head).tag = "bubble_CreatePos";
+		Box("SpotLeft", 0, -0.5f, 2.9f, Vector3.one * 0.2f, body).tag = "bubble_CreatePos";
+		Box("SpotRight", 1, -0.5f, 2.9f, Vector3.one * 0.2f, body).tag = "bubble_CreatePos";
+		Box("SpotHead", 0.9f, 0.9f, 2.9f, Vector3.one * 0.2f, head).tag = "bubble_CreatePos";
 
 		var soap = Make("Soap").AddComponent<bubblesCreateRayCast>();
 		soap.TransformForBubble = body;
@@ -163,14 +161,13 @@ public static class Scenes
 		var shower = Make("Shower", 0.7f, 2, 3);
 		shower.AddComponent<AudioSource>();
 		shower.AddComponent<WaterDropCreate>();
-		var floor = Box("Floor", 0, -2.5f, 3, 1);
-		floor.GetComponent<Collider>().size = new Vector3(10, 1, 2);
+		var floor = Box("Floor", 0, -2.5f, 3, new Vector3(10, 1, 2));
 		floor.tag = "FloorCollider";
 
-		var bubble = Box("bubblePrefab", 0, 0, 0, 0.1f);
+		var bubble = Box("bubblePrefab", 0, 0, 0, Vector3.one * 0.1f);
 		bubble.tag = "bubble_delete";
 		Resources.Add("bubblePrefab", bubble);
-		var drop = Box("dropsPrefab", 0, 0, 0, 0.2f);
+		var drop = Box("dropsPrefab", 0, 0, 0, Vector3.one * 0.2f);
 		drop.AddComponent<Rigidbody>();
 		drop.AddComponent<bubblesRemove>();
 		Resources.Add("dropsPrefab", drop);

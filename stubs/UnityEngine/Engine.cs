@@ -74,7 +74,7 @@ namespace UnityEngine
 				c.started = true;
 				Send(c, "Start");
 			}
-			foreach (var c in live.Where(c => c.gameObject.components.Contains(c)))
+			foreach (var c in live)
 				if (IsLive(c))
 					Send(c, "Update");
 			foreach (var r in routines.ToList())
