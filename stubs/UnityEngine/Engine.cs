@@ -93,9 +93,17 @@ namespace UnityEngine
 				Step();
 		}
 
+		/// <summary>
+		/// The components of the scene's active objects.
+		/// </summary>
+		internal static IEnumerable<Component> Active()
+		{
+			return Objects.Where(go => go.activeInHierarchy).SelectMany(go => go.components);
+		}
+
 		static List<Component> Live()
 		{
-			return Objects.Where(go => go.activeInHierarchy).SelectMany(go => go.components).Where(c => !(c is Behaviour b) || b.enabled).ToList();
+			return Active().Where(c => !(c is Behaviour b) || b.enabled).ToList();
 		}
 
 		static bool IsLive(Component c)

@@ -13,7 +13,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			return Engine.Objects.Where(go => go.activeInHierarchy).SelectMany(go => go.components).OfType<T>().FirstOrDefault();
+			return Engine.Active().OfType<T>().FirstOrDefault();
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)

@@ -59,7 +59,7 @@ namespace UnityEngine
 
 		static List<Collider> Colliders()
 		{
-			return Engine.Objects.Where(go => go.activeInHierarchy).SelectMany(go => go.components).OfType<Collider>().ToList();
+			return Engine.Active().OfType<Collider>().ToList();
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity)
@@ -90,7 +90,7 @@ namespace UnityEngine
 		/// </summary>
 		internal static void Step()
 		{
-			foreach (var body in Engine.Objects.Where(go => go.activeInHierarchy).Select(go => go.GetComponent<Rigidbody>()).Where(b => b != null))
+			foreach (var body in Engine.Active().OfType<Rigidbody>())
 			{
 				body.velocity.y -= 9.81f * Time.deltaTime;
 				body.transform.position = body.transform.position + body.velocity * Time.deltaTime;
