@@ -44,6 +44,8 @@ public static class Scenes
 		cat.AddComponent<Animator>();
 		var control = cat.AddComponent<cntrl>();
 		control.audGO = Make("HungerSound");
+		control.audGO.AddComponent<AudioSource>();
+		control.audGO.AddComponent<UIPlaySound>();
 		control.particleA = Hidden("Particles").AddComponent<ParticleSystem>();
 		var touch = cat.AddComponent<T>();
 		var parts = new[]
@@ -128,7 +130,11 @@ public static class Scenes
 		record.ssVolume = voice.AddComponent<SimpleSyncVolumeCS>();
 		record.dogtalk = cat.GetComponent<cntrl>();
 
-		Make("Back").AddComponent<panelCheck1>().quitbutton = Make("QuitButton");
+		var back = Make("Back").AddComponent<panelCheck1>();
+		back.quitbutton = Make("QuitButton");
+		var quit = back.quitbutton.AddComponent<UIButtonMessage>();
+		quit.target = back.gameObject;
+		quit.functionName = "PanelNum1";
 		Make("Strobe").AddComponent<StrobeLight>();
 		Make("Swipe").AddComponent<mySwipe>();
 		var food = Make("FoodGrid").AddComponent<addFood>();
@@ -142,7 +148,6 @@ public static class Scenes
 	static void BuildBath()
 	{
 		CameraAndGestures();
-		var mood = Mood(5, 5);
 		var cat = Cat<TapControl_Bath>(0.5f, 3);
 		var body = GameObject.Find("TouchBody");
 		var head = GameObject.Find("TouchHead");
@@ -171,5 +176,6 @@ public static class Scenes
 		drop.AddComponent<Rigidbody>();
 		drop.AddComponent<bubblesRemove>();
 		Resources.Add("dropsPrefab", drop);
+		Mood(5, 5); // after the soap, so each frame's stats show its cleaning
 	}
 }

@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The cat's mood. Energy, Hunger, Happy and Cleanliness start from the values set in the scene, and
-/// each Add method raises its stat by the amount in its name.
+/// The cat's mood. Energy, Hunger, Happy and Cleanliness start from the values saved in PlayerPrefs,
+/// or from those set in the scene for a new player, and each Add method raises its stat by the amount
+/// in its name.
 /// </summary>
 public class MoodManager : MonoBehaviour
 {
@@ -15,6 +16,14 @@ public class MoodManager : MonoBehaviour
 	public Material DirtyMaterial;
 
 	private string shownMood;
+
+	void Awake()
+	{
+		if (PlayerPrefs.HasKey("Energy")) Energy = PlayerPrefs.GetFloat("Energy");
+		if (PlayerPrefs.HasKey("Hunger")) Hunger = PlayerPrefs.GetFloat("Hunger");
+		if (PlayerPrefs.HasKey("Happy")) Happy = PlayerPrefs.GetFloat("Happy");
+		if (PlayerPrefs.HasKey("Cleanliness")) Cleanliness = PlayerPrefs.GetFloat("Cleanliness");
+	}
 
 	public void AddHunger3() { Hunger += 3f; }
 	public void AddHunger5() { Hunger += 5f; }
@@ -37,7 +46,7 @@ public class MoodManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Shows the stats again whenever one of them has changed.
+	/// Shows and saves the stats again whenever one of them has changed.
 	/// </summary>
 	void Update()
 	{
@@ -46,6 +55,11 @@ public class MoodManager : MonoBehaviour
 		{
 			shownMood = mood;
 			Debug.Log(mood);
+			PlayerPrefs.SetFloat("Energy", Energy);
+			PlayerPrefs.SetFloat("Hunger", Hunger);
+			PlayerPrefs.SetFloat("Happy", Happy);
+			PlayerPrefs.SetFloat("Cleanliness", Cleanliness);
+			PlayerPrefs.Save();
 		}
 	}
 }

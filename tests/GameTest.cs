@@ -43,16 +43,3 @@ public abstract class GameTest
 		return Engine.Objects.Find(go => go.name == name);
 	}
 }
-
-/// <summary>
-/// Counts the OnClick messages its object gets.
-/// </summary>
-public class ClickProbe : MonoBehaviour
-{
-	public int clicks;
-
-	void OnClick()
-	{
-		clicks++;
-	}
-}

@@ -20,16 +20,15 @@ public class MoodTests : GameTest
 	}
 
 	[Fact]
-	public void LowEnergyYawnsAndLowHungerClicksTheSound()
+	public void LowEnergyYawnsAndLowHungerPlaysTheSound()
 	{
 		Start("Room", () => SetMood(2, 5));
 		Run("wait 10.1");
 		Assert.Contains("Cat plays zevaet", Lines);
 
 		Start("Room", () => SetMood(5, 2));
-		var sound = Get("HungerSound").AddComponent<ClickProbe>();
 		Run("wait 10.1");
-		Assert.Equal(1, sound.clicks);
+		Assert.Single(Lines, "HungerSound sound on");
 		Assert.DoesNotContain(Lines, l => l.StartsWith("Cat plays"));
 	}
 
@@ -76,17 +75,27 @@ public class MoodTests : GameTest
 	}
 
 	[Fact]
-	public void BackKeyClicksQuitWithAPanelOpenAndQuitsWithNone()
+	public void BackKeyClosesTheOpenPanelThenQuits()
 	{
 		Start("Room");
-		var quit = Get("QuitButton").AddComponent<ClickProbe>();
+		Lines.Clear();
 		Run("click Back PanelNum1", "key Escape");
-		Assert.Equal(1, quit.clicks);
 		Assert.False(Engine.Quit);
-		Run("click Back PanelNum1", "key Escape");
-		Assert.Equal(1, quit.clicks);
+		Run("key Escape");
 		Assert.True(Engine.Quit);
 		Assert.Contains("Application.Quit", Lines);
+		Assert.DoesNotContain(Lines, l => l.EndsWith("has no receiver!"));
+	}
+
+	[Fact]
+	public void TheBathsCleaningIsKeptForTheRoomsCoat()
+	{
+		Start("Bath");
+		Run("press Soap", "touch TouchBody", "move 380 150", "move 420 140", "move 400 330");
+		Start("Room");
+		Assert.Contains("Energy 5, Hunger 5, Happy 50, Cleanliness 32", Lines);
+		Assert.Contains("DogModel material Coat0", Lines);
+		Assert.DoesNotContain("DogModel material CoatDirty", Lines);
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 // A small replacement of the NGUI widgets the game uses: a label's text and a sprite's fill print
-// when they change; the atlas only holds sprites for the inspector.
+// when they change; the atlas only holds sprites for the inspector; a button message sends its
+// function to its target on click, and a play-sound plays its object's AudioSource on click.
 using System.Globalization;
 using UnityEngine;
 
@@ -35,4 +36,23 @@ public class UISprite : MonoBehaviour
 
 public class UIAtlas : MonoBehaviour
 {
+}
+
+public class UIButtonMessage : MonoBehaviour
+{
+	public GameObject target;
+	public string functionName;
+
+	void OnClick()
+	{
+		target.SendMessage(functionName);
+	}
+}
+
+public class UIPlaySound : MonoBehaviour
+{
+	void OnClick()
+	{
+		audio.Play();
+	}
 }

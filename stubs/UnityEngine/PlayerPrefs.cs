@@ -1,6 +1,7 @@
 // A plain stand-in for the Unity engine: PlayerPrefs kept as key=value lines in PlayerPrefs.txt in
 // the folder the game runs in, read at first use and written by Save.
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -9,16 +10,16 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		const string FileName = "PlayerPrefs.txt";
-		static Dictionary<string, int> values;
+		static Dictionary<string, string> values;
 
-		static Dictionary<string, int> Values
+		static Dictionary<string, string> Values
 		{
 			get
 			{
 				if (values == null)
 					values = File.Exists(FileName)
-						? File.ReadAllLines(FileName).Where(line => line.Contains('=')).Select(line => line.Split('=')).ToDictionary(kv => kv[0], kv => int.Parse(kv[1]))
-						: new Dictionary<string, int>();
+						? File.ReadAllLines(FileName).Where(line => line.Contains('=')).Select(line => line.Split('=')).ToDictionary(kv => kv[0], kv => kv[1])
+						: new Dictionary<string, string>();
 				return values;
 			}
 		}
@@ -30,12 +31,22 @@ namespace UnityEngine
 
 		public static int GetInt(string key)
 		{
-			return Values.TryGetValue(key, out var value) ? value : 0;
+			return Values.TryGetValue(key, out var value) ? int.Parse(value) : 0;
 		}
 
 		public static void SetInt(string key, int value)
 		{
-			Values[key] = value;
+			Values[key] = value.ToString(CultureInfo.InvariantCulture);
+		}
+
+		public static float GetFloat(string key)
+		{
+			return Values.TryGetValue(key, out var value) ? float.Parse(value, CultureInfo.InvariantCulture) : 0f;
+		}
+
+		public static void SetFloat(string key, float value)
+		{
+			Values[key] = value.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static void Save()
