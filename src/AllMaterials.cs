@@ -531,6 +531,7 @@ public class AllMaterials : MonoBehaviour
 
 	public void ChangeMat_0()
 	{
+		BuyInstance.Instance.panelBUYhide();
 		DogModel.renderer.sharedMaterial = DogMaterial[0];
 
 		PlayerPrefs.SetInt ("saveMaterial", 0);
@@ -723,7 +724,7 @@ public class AllMaterials : MonoBehaviour
 
 	/// <summary>
 	/// The glasses methods show the chosen pair before checking ownership, so a locked pair is
-	/// previewed. Unlike the belts, a locked preview leaves "saveGlasses" unchanged, so the next
+	/// previewed. As with the belts, a locked preview leaves "saveGlasses" unchanged, so the next
 	/// restore brings back the last owned pair.
 	/// </summary>
 	public void Glasses_A1B()
@@ -928,12 +929,11 @@ public class AllMaterials : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Because Belt_None runs first and saves 0, a locked belt left on preview is stored as no belt
-	/// until it is bought.
+	/// A locked belt is only previewed: "saveBelt" keeps the last owned belt until it is bought.
 	/// </summary>
 	public void Belt_1()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_01True();
 		
 		// Belt 1 is unlocked by "ItemBelt1a", and belts 2 to 8 by "ItemBelt1" to "ItemBelt7". Each
@@ -957,7 +957,7 @@ public class AllMaterials : MonoBehaviour
 	
 	public void Belt_2()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_02True();
 		
 		if (PlayerPrefs.HasKey ("ItemBelt1")) 
@@ -978,7 +978,7 @@ public class AllMaterials : MonoBehaviour
 	
 	public void Belt_3()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_03True();
 		
 		if (PlayerPrefs.HasKey ("ItemBelt2")) 
@@ -999,7 +999,7 @@ public class AllMaterials : MonoBehaviour
 	
 	public void Belt_4()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_04True();
 		
 		if (PlayerPrefs.HasKey ("ItemBelt3")) 
@@ -1020,7 +1020,7 @@ public class AllMaterials : MonoBehaviour
 	
 	public void Belt_5()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_05True();
 		
 		if (PlayerPrefs.HasKey ("ItemBelt4")) 
@@ -1041,7 +1041,7 @@ public class AllMaterials : MonoBehaviour
 	
 	public void Belt_6()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_06True();
 		
 		if (PlayerPrefs.HasKey ("ItemBelt5")) 
@@ -1062,7 +1062,7 @@ public class AllMaterials : MonoBehaviour
 	
 	public void Belt_7()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_07True();
 		
 		if (PlayerPrefs.HasKey ("ItemBelt6")) 
@@ -1083,7 +1083,7 @@ public class AllMaterials : MonoBehaviour
 	
 	public void Belt_8()
 	{
-		Belt_None();
+		AllBelts_False();
 		Belt_08True();
 		
 		if (PlayerPrefs.HasKey ("ItemBelt7")) 

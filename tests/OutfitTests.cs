@@ -80,6 +80,21 @@ public class OutfitTests : GameTest
 		Assert.True(Get("BuyPanel").activeSelf);
 	}
 
+	[Fact]
+	public void LeavingAPreviewClosesTheBuyPanelAndKeepsTheOwnedBelt()
+	{
+		PlayerPrefs.SetInt("ItemBelt1", 0);
+		PlayerPrefs.SetInt("saveBelt", 2);
+		Start("Room");
+		Run("click Outfit ChangeMat_3", "click Outfit ChangeMat_0");
+		Assert.False(Get("BuyPanel").activeSelf);
+
+		Run("click Outfit Belt_5");
+		Assert.Equal(2, PlayerPrefs.GetInt("saveBelt"));
+		Start("Room");
+		Assert.Contains("belt2 shown", Lines);
+	}
+
 	static readonly (string method, string key, int price, string saveKey, int saved, string restored)[] Items =
 	{
 		("ChangeMat_1", "Item1b", 50, "saveMaterial", 1, "DogModel material Coat1"),
