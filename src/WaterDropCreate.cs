@@ -43,7 +43,7 @@ public class WaterDropCreate : MonoBehaviour {
     void createRain() {
         // x is 0.2 left of the button, jittered by up to 0.08 either way; y 0.1 below; world z
         // fixed at 3.
-        GameObject rain = (GameObject)Instantiate(rainPref, new Vector3(transform.position.x - 0.2f + UnityEngine.Random.Range(-0.08f, 0.08f), transform.position.y - 0.1f, 3), Quaternion.identity);
+        Instantiate(rainPref, new Vector3(transform.position.x - 0.2f + UnityEngine.Random.Range(-0.08f, 0.08f), transform.position.y - 0.1f, 3), Quaternion.identity);
         
     }
 }

@@ -32,7 +32,7 @@ public class bubblesCreate : MonoBehaviour {
         // nothing.
         if (GisPressed == true && other.tag == "bubble_CreatePos")
         {
-            GameObject bubbleS = (GameObject)Instantiate(bubblePref, new Vector3(other.transform.position.x, other.transform.position.y, other.transform.position.z), Quaternion.identity);
+            GameObject bubbleS = (GameObject)Instantiate(bubblePref, other.transform.position, Quaternion.identity);
             // Parented so the bubble follows the point.
             bubbleS.transform.parent = other.transform;
             // After parenting, localScale has been adjusted for the parent; all three axes are
