@@ -7,7 +7,7 @@ public class bubblesCreateRayCast : MonoBehaviour
     /// <summary>
     /// Cap on live bubbles; adding the 26th destroys the oldest.
     /// </summary>
-    private const int MAX_HITS = 25;
+    private const int MAX_BUBBLES = 25;
 
     private MoodManager _moodmanager;
     public bool GisPressed = false;
@@ -17,7 +17,7 @@ public class bubblesCreateRayCast : MonoBehaviour
     /// <summary>
     /// Oldest bubble sits at the front of the queue.
     /// </summary>
-    Queue<GameObject> hits = new Queue<GameObject>(MAX_HITS);
+    Queue<GameObject> bubbles = new Queue<GameObject>(MAX_BUBBLES);
 
     /// <summary>
     /// Starting at the origin means a first hit within 0.1 of it is skipped until the pointer moves
@@ -67,10 +67,10 @@ public class bubblesCreateRayCast : MonoBehaviour
                         GameObject bubbleS = (GameObject)Instantiate(bubblePref, hit.point, Quaternion.identity);
                         bubbleS.transform.parent = TransformForBubble.transform;
                         lastBubblePosition = hit.point;
-                        hits.Enqueue(bubbleS);
-                        if (hits.Count > MAX_HITS)
+                        bubbles.Enqueue(bubbleS);
+                        if (bubbles.Count > MAX_BUBBLES)
                         {
-                            Destroy(hits.Dequeue());
+                            Destroy(bubbles.Dequeue());
                         }
                         // Cleanliness rises once per bubble placed, not once per frame.
                         _moodmanager.AddCleanliness3();
@@ -83,10 +83,10 @@ public class bubblesCreateRayCast : MonoBehaviour
                         GameObject bubbleS = (GameObject)Instantiate(bubblePref, hit.point, Quaternion.identity);
                         bubbleS.transform.parent = TransformForBubbleHead.transform;
                         lastBubblePosition = hit.point;
-                        hits.Enqueue(bubbleS);
-                        if (hits.Count > MAX_HITS)
+                        bubbles.Enqueue(bubbleS);
+                        if (bubbles.Count > MAX_BUBBLES)
                         {
-                            Destroy(hits.Dequeue());
+                            Destroy(bubbles.Dequeue());
                         }
                         _moodmanager.AddCleanliness3();
                     }
