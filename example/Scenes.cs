@@ -9,7 +9,7 @@ public static class Scenes
 {
 	public static void Load(string scene)
 	{
-		Engine.Load(scene == "Bath" ? (System.Action)BuildBath : BuildRoom);
+		Engine.Load(scene == "Bath" ? BuildBath : BuildRoom);
 	}
 
 	static GameObject Make(string name, float x = 0, float y = 0, float z = 0, GameObject parent = null)
