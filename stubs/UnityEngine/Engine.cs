@@ -58,7 +58,7 @@ namespace UnityEngine
 			}
 			foreach (var c in Objects.SelectMany(go => go.components).ToList())
 				if (c.gameObject.activeInHierarchy)
-					Wake(c, true);
+					Wake(c);
 		}
 
 		/// <summary>
@@ -114,17 +114,17 @@ namespace UnityEngine
 		internal static void Wake(GameObject go)
 		{
 			foreach (var c in go.components.ToList())
-				Wake(c, true);
+				Wake(c);
 		}
 
-		internal static void Wake(Component c, bool enable)
+		internal static void Wake(Component c)
 		{
 			if (!c.awake)
 			{
 				c.awake = true;
 				Send(c, "Awake");
 			}
-			if (enable && (!(c is Behaviour b) || b.enabled))
+			if (!(c is Behaviour b) || b.enabled)
 				Send(c, "OnEnable");
 		}
 

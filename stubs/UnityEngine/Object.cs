@@ -115,7 +115,7 @@ namespace UnityEngine
 			component.gameObject = this;
 			components.Add(component);
 			if (!Engine.Loading && Engine.Objects.Contains(this) && activeInHierarchy)
-				Engine.Wake(component, true);
+				Engine.Wake(component);
 			return component;
 		}
 
